@@ -1,0 +1,10 @@
+namespace Agilent.B1500.Test.Methods.ServiceInterface
+{
+	using Agilent.B1500.Library.ServiceInterface;
+	using Agilent.B1500.Scripting.Program.ServiceInterface;
+
+	public interface IDataControlPlugin : IPlugin, IFunctionModule
+	{
+		bool Volatilized { get; set; }
+	}
+}
