@@ -69,6 +69,17 @@ public class ThermoTriggerTests
     }
 
     [Fact]
+    public void SetupCloneIsIndependent()
+    {
+        ThermoTriggerSetup original = NewSetup();
+        ThermoTriggerSetup copy = original.Clone();
+        copy.Add();
+        copy.Remove(copy[0]);
+        ((IThermoTrigger)copy[0]).Center.Value = 99;
+        AssertSameTriggers(NewSetup(), original);
+    }
+
+    [Fact]
     public void XmlssRoundTrip()
     {
         ThermoTriggerSetup setup = NewSetup();

@@ -46,7 +46,9 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
         }
         protected ThermoTriggerSetup(ThermoTriggerSetup x)
         {
-            this.items = x.items;
+            this.items = new List<ThermoTrigger>();
+            foreach (ThermoTrigger item in x.items)
+                this.items.Add(item.Clone());
         }
 
         public ThermoTriggerSetup Clone()
