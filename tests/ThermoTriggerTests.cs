@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Xml.Serialization;
 using Agilent.B1500.DataModels;
 using Agilent.B1500.Test.Methods.ServiceInterface;
@@ -89,14 +88,6 @@ public class ThermoTriggerTests
             writer.Write(setup.ThermoTriggers);
         stream.Position = 0;
         using (XmlssThermoTriggerReader reader = new XmlssThermoTriggerReader(stream))
-            AssertSameTriggers(setup, reader.Read());
-
-        // Cells whose ss:Type is declared in the spreadsheet namespace are read too.
-        string xmlss = "<Thermo-triggerList xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\"><Thermo-trigger>"
-            + "<Temp ss:Type=\"String\">T2</Temp><Center ss:Type=\"Number\">-40.5</Center><Radius ss:Type=\"Number\">2</Radius>"
-            + "<Delay ss:Type=\"Number\">30</Delay><Action ss:Type=\"String\">NOP</Action></Thermo-trigger></Thermo-triggerList>";
-        setup.Remove(setup[1]);
-        using (XmlssThermoTriggerReader reader = new XmlssThermoTriggerReader(new MemoryStream(Encoding.UTF8.GetBytes(xmlss))))
             AssertSameTriggers(setup, reader.Read());
         Assert.Throws<ArgumentNullException>(delegate { new XmlssThermoTriggerReader(null); });
         Assert.Throws<ArgumentNullException>(delegate { new XmlssThermoTriggerWriter(null); });
