@@ -25,19 +25,19 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 		{
 			if (list == null) return;
 
-			this.writer.WriteStartElement("Thermo-triggerList");
+			this.writer.WriteStartElement(ThermoTriggerTraits.Element.ThermoTriggerList);
 			this.writer.WriteAttributeString(
 				ThermoTriggerTraits.Attribute.Ss.Key,
-				"Type",
+				ThermoTriggerTraits.Attribute.SsTypeKey,
 				null,
 				"Name");
 
 			for (int i = 0; i < list.Count; i++)
 			{
-				this.writer.WriteStartElement("Thermo-trigger");
+				this.writer.WriteStartElement(ThermoTriggerTraits.Element.ThermoTrigger);
 				this.writer.WriteAttributeString(
 					ThermoTriggerTraits.Attribute.Ss.Key,
-					"Type",
+					ThermoTriggerTraits.Attribute.SsTypeKey,
 					null,
 					"Name");
 
@@ -52,52 +52,52 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 			XmlWriter writer,
 			IThermoTrigger thermoTrigger)
 		{
-			writer.WriteStartElement("Temp");
+			writer.WriteStartElement(ThermoTriggerTraits.Element.Temp);
 			writer.WriteAttributeString(
 				ThermoTriggerTraits.Attribute.Ss.Key,
-				"Type",
+				ThermoTriggerTraits.Attribute.SsTypeKey,
 				null,
-				"String");
+				ThermoTriggerTraits.Attribute.SsTypeString);
 
 			writer.WriteValue(thermoTrigger.Temp.Name);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("Center");
+			writer.WriteStartElement(ThermoTriggerTraits.Element.Center);
 			writer.WriteAttributeString(
 				ThermoTriggerTraits.Attribute.Ss.Key,
-				"Type",
+				ThermoTriggerTraits.Attribute.SsTypeKey,
 				null,
-				"Number");
+				ThermoTriggerTraits.Attribute.SsTypeNumber);
 
 			writer.WriteValue(thermoTrigger.Center.Value);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("Radius");
+			writer.WriteStartElement(ThermoTriggerTraits.Element.Radius);
 			writer.WriteAttributeString(
 				ThermoTriggerTraits.Attribute.Ss.Key,
-				"Type",
+				ThermoTriggerTraits.Attribute.SsTypeKey,
 				null,
-				"Number");
+				ThermoTriggerTraits.Attribute.SsTypeNumber);
 
 			writer.WriteValue(thermoTrigger.Radius.Value);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("Delay");
+			writer.WriteStartElement(ThermoTriggerTraits.Element.Delay);
 			writer.WriteAttributeString(
 				ThermoTriggerTraits.Attribute.Ss.Key,
-				"Type",
+				ThermoTriggerTraits.Attribute.SsTypeKey,
 				null,
-				"Number");
+				ThermoTriggerTraits.Attribute.SsTypeNumber);
 
 			writer.WriteValue(thermoTrigger.Delay.Value);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("Action");
+			writer.WriteStartElement(ThermoTriggerTraits.Element.Action);
 			writer.WriteAttributeString(
 				ThermoTriggerTraits.Attribute.Ss.Key,
-				"Type",
+				ThermoTriggerTraits.Attribute.SsTypeKey,
 				null,
-				"String");
+				ThermoTriggerTraits.Attribute.SsTypeString);
 
 			writer.WriteValue(thermoTrigger.Action.Name);
 			writer.WriteEndElement();
