@@ -59,7 +59,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 
         public string Temp
         {
-            get { return ((IThermoTrigger)this).Temp.ToString(); }
+            get { return temp.ToString(); }
             set { temp = new Descriptor(value); }
         }
 
@@ -72,7 +72,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 
         public string Center
         {
-            get { return ((IThermoTrigger)this).Center.ToString(); }
+            get { return center.ToString(); }
             set { center = NewQualifiedDouble(double.Parse(value), tempResolution); }
         }
 
@@ -85,7 +85,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 
         public string Radius
         {
-            get { return ((IThermoTrigger)this).Radius.ToString(); }
+            get { return radius.ToString(); }
             set { radius = NewQualifiedDouble(double.Parse(value), tempResolution); }
         }
 
@@ -98,7 +98,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 
         public string Delay
         {
-            get { return ((IThermoTrigger)this).Delay.ToString(); }
+            get { return delay.ToString(); }
             set { delay = NewQualifiedDouble(double.Parse(value), timeResolution); }
         }
 
@@ -111,7 +111,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 
         public string Action
         {
-            get { return ((IThermoTrigger)this).Action.ToString(); }
+            get { return action.ToString(); }
             set { action = new Descriptor(value); }
         }
 
