@@ -148,11 +148,11 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
         }
         protected abstract void Dispose(bool disposing);
 
-        public void Write(List<ThermoTrigger> thermoTrigger)
+        public void Write(List<ThermoTrigger> thermoTriggers)
         {
-            WriteThermoTrigger(thermoTrigger);
+            WriteThermoTrigger(thermoTriggers);
         }
-        protected abstract void WriteThermoTrigger(List<ThermoTrigger> thermoTrigger);
+        protected abstract void WriteThermoTrigger(List<ThermoTrigger> thermoTriggers);
     }
 
     public sealed class XmlssThermoTriggerReader : ThermoTriggerReader
@@ -175,13 +175,13 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 
         protected override ThermoTriggerSetup ReadThermoTrigger()
         {
-            return ReadDataAndStatus();
+            return ReadThermoTriggerSetup();
         }
         #endregion
 
-        private ThermoTriggerSetup ReadDataAndStatus()
+        private ThermoTriggerSetup ReadThermoTriggerSetup()
         {
-            ThermoTriggerSetup seq = new ThermoTriggerSetup();
+            ThermoTriggerSetup setup = new ThermoTriggerSetup();
             while (reader.Read())
             {
                 if (reader.IsStartElement(ThermoTriggerTraits.Element.ThermoTrigger))
@@ -200,7 +200,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
                     ParseAsDouble(reader, ThermoTriggerTraits.Element.Delay, ref delay);
                     ParseAsString(reader, ThermoTriggerTraits.Element.Action, ref action);
 
-                    IThermoTrigger thermoTrigger = seq.Add();
+                    IThermoTrigger thermoTrigger = setup.Add();
                     thermoTrigger.Temp = new Descriptor(temp);
                     thermoTrigger.Center.Value = center;
                     thermoTrigger.Radius.Value = radius;
@@ -209,7 +209,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
                 }
             }
 
-            return seq;
+            return setup;
         }
 
         private static void ParseAsString(XmlReader reader, string element, ref string value)
