@@ -12,7 +12,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
 
         IMacroDefinition Add();
 
-        int Move(IMacroDefinition item, int setp);
+        int Move(IMacroDefinition item, int step);
 
         void Remove(IMacroDefinition item);
     }

@@ -16,7 +16,7 @@ namespace Agilent.B1500.Test.Methods.ServiceInterface
         IQualifiedDouble Center { get; set; }
 
 	    /// <summary>
-        /// Gets or sets the radius to detect <see cref="Center"/> of the Temperaure.
+        /// Gets or sets the radius to detect <see cref="Center"/> of the Temperature.
         /// </summary>
         IQualifiedDouble Radius { get; set; }
 
